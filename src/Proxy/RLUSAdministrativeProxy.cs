@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Concurrent;
+using RLUS.ServiceContracts;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.CodeDom.Compiler;
+
+namespace RLUS.Proxy
+{
+	/// <summary>
+	/// Service client stub
+	/// </summary>
+	[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+	public class RLUSAdministrativeProxy : ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>, RLUS.ServiceContracts.IRLUSAdministrative, IDisposable
+	{
+		private RLUSAdministrativeProxy _instance;
+		private string _endpointConfigurationName;
+		private string _remoteAddress;
+		private EndpointAddress _endpointAddress;
+		private Binding _binding;
+		private bool CheckProxyInstance()
+		{
+			try
+			{
+				if (_instance == null)
+				{
+					return false;
+				}
+
+				if (_instance.State == CommunicationState.Faulted)
+				{
+					return false;
+				}
+
+				if (_instance.State == CommunicationState.Closed)
+				{
+					return false;
+				}
+
+				if (_instance.State == CommunicationState.Closing)
+				{
+					return false;
+				}
+
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
+		}
+		private void InitProxyInstance()
+		{
+			try
+			{
+				if (_instance != null)
+				{
+					if (_instance.State != CommunicationState.Faulted)
+					{
+						_instance.Close();
+					}
+					else
+					{
+						_instance.Abort();
+					}
+				}
+			}
+			catch
+			{
+			}
+			if (_binding != null)
+			{
+				_instance = new RLUSAdministrativeProxy(_binding, _endpointAddress);
+				return;
+			}
+			
+			if (_endpointAddress != null)
+			{
+				_instance = new RLUSAdministrativeProxy(_endpointConfigurationName, _endpointAddress);
+				return;
+			}
+			
+			if (_remoteAddress != null)
+			{
+				_instance = new RLUSAdministrativeProxy(_endpointConfigurationName, _remoteAddress);
+				return;
+			}
+			
+			if (_endpointConfigurationName != null)
+			{
+				_instance = new RLUSAdministrativeProxy(_endpointConfigurationName);
+				return;
+			}
+			
+			_instance = new RLUSAdministrativeProxy();
+		}
+		private bool CheckThrownException(Exception e)
+		{
+			if (e is System.ServiceModel.Security.MessageSecurityException)
+			{
+				return true;
+			}
+			
+			if (e is System.ServiceModel.FaultException)
+			{
+				return false;
+			}
+			
+			if (e is System.ServiceModel.CommunicationException)
+			{
+				return true;
+			}
+			
+			if (e is System.TimeoutException)
+			{
+				return true;
+			}
+			
+			return false;
+		}
+		void IDisposable.Dispose()
+		{
+			Close();
+		}
+		public void Close()
+		{
+			try
+			{
+				
+					if (_instance != null)
+					{
+ ((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Close();
+					}
+					if (_instance != this)
+					{
+						base.Close();
+					}
+				
+			}
+			catch
+			{
+			}
+		}
+		public void Abort()
+		{
+			try
+			{
+				
+					if (_instance != null)
+					{
+ ((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Abort();
+					}
+					if (_instance != this)
+					{
+						base.Abort();
+					}
+				
+			}
+			catch
+			{
+			}
+		}
+		public RLUSAdministrativeProxy() : base()
+		{
+			_instance = this;
+		}
+		public RLUSAdministrativeProxy(string endpointConfigurationName) : base(endpointConfigurationName)
+		{
+			_instance = this;
+			_endpointConfigurationName = endpointConfigurationName;
+		}
+		public RLUSAdministrativeProxy(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress)
+		{
+			_instance = this;
+			_endpointConfigurationName = endpointConfigurationName;
+			_remoteAddress = remoteAddress;
+		}
+		public RLUSAdministrativeProxy(string endpointConfigurationName, EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress)
+		{
+			_instance = this;
+			_endpointConfigurationName = endpointConfigurationName;
+			_endpointAddress = remoteAddress;
+		}
+		public RLUSAdministrativeProxy(Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress)
+		{
+			_instance = this;
+			_binding = binding;
+			_endpointAddress = remoteAddress;
+		}
+		public string CreateRLUSEntry(RLUS.DataTypes.Metadata.RegistryEntry resourceMetadata)
+		{
+			if (!CheckProxyInstance())
+			{
+				InitProxyInstance();
+			}
+			try
+			{
+				return _instance.Channel.CreateRLUSEntry(resourceMetadata);
+			}
+			catch (Exception e)
+			{
+				if (!CheckThrownException(e))
+				{
+					throw;
+				}
+				InitProxyInstance();
+				return _instance.Channel.CreateRLUSEntry(resourceMetadata);
+			}
+		}
+		public string DeleteRLUSEntry(string resourceId)
+		{
+			if (!CheckProxyInstance())
+			{
+				InitProxyInstance();
+			}
+			try
+			{
+				return _instance.Channel.DeleteRLUSEntry(resourceId);
+			}
+			catch (Exception e)
+			{
+				if (!CheckThrownException(e))
+				{
+					throw;
+				}
+				InitProxyInstance();
+				return _instance.Channel.DeleteRLUSEntry(resourceId);
+			}
+		}
+		public string UpdateRLUSEntry(RLUS.DataTypes.Metadata.RegistryEntry resourceMetadata)
+		{
+			if (!CheckProxyInstance())
+			{
+				InitProxyInstance();
+			}
+			try
+			{
+				return _instance.Channel.UpdateRLUSEntry(resourceMetadata);
+			}
+			catch (Exception e)
+			{
+				if (!CheckThrownException(e))
+				{
+					throw;
+				}
+				InitProxyInstance();
+				return _instance.Channel.UpdateRLUSEntry(resourceMetadata);
+			}
+		}
+	}
+}
