@@ -20,7 +20,8 @@ namespace RlusServer
 		{
 			var setting = (IDictionary)ConfigurationManager.GetSection("rlusServer");
 			string baseAddress = ((string)setting["baseAddress"]).TrimEnd('/');
-			// Mono's HTTP listener holds pool threads while it waits for requests: without spare ones, calls wait seconds for the pool to grow.
+			// Mono's HTTP listener holds pool threads while it waits for requests, and Mono grows a started pool by a thread every few seconds:
+			// raise the floor before the pool starts (a test run's pool has started: tests/test.runsettings sizes it instead).
 			int workerThreads, completionPortThreads;
 			ThreadPool.GetMinThreads(out workerThreads, out completionPortThreads);
 			ThreadPool.SetMinThreads(workerThreads + 32, completionPortThreads);
