@@ -17,6 +17,7 @@ namespace RLUS.Proxy {
 				if (proxies.Contains(typeof(T))) {
 					T oldProxy = ((T)(proxies[typeof(T)]));
 					if (oldProxy.State.Equals(CommunicationState.Faulted)) {
+						oldProxy.Abort();
 						T newProxy = new T();
 						proxies[typeof(T)] = newProxy;
 						return newProxy;

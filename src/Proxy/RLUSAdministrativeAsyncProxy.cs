@@ -167,6 +167,7 @@ namespace RLUS.Proxy
             }
             catch (System.Exception ignored)
             {
+                this.Abort();
             }
         }
 

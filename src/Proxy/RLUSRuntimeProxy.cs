@@ -155,6 +155,7 @@ namespace RLUS.Proxy
             }
             catch (System.Exception ignored)
             {
+                this.Abort();
             }
         }
 

@@ -130,7 +130,8 @@ namespace RLUS.Proxy {
 				}
 			}
 			catch {
-				// Do nothing.
+				// Release what Close could not.
+				this.Abort();
 			}
 		}
 		

@@ -138,6 +138,7 @@ namespace RLUS.Proxy
 			}
 			catch
 			{
+				Abort();
 			}
 		}
 		public void Abort()

@@ -139,6 +139,7 @@ namespace RLUS.Proxy
 			}
 			catch
 			{
+				Abort();
 			}
 		}
 		public void Abort()
