@@ -184,9 +184,8 @@ namespace RLUS.Proxy {
 		
 		private object[] OnEndListSemanticSignifiers(IAsyncResult result) {
 			SemanticSignifierList retVal = this.EndListSemanticSignifiers(result);
-			object[] args_local = new object[1];
-			args_local[0] = retVal;
-			return args_local;
+			return new object[] {
+					retVal};
 		}
 		
 		private void OnListSemanticSignifiersCompleted(object state) {
@@ -244,9 +243,8 @@ namespace RLUS.Proxy {
 		
 		private object[] OnEndListSemanticSignifierForResource(IAsyncResult result) {
 			SemanticSignifierList retVal = this.EndListSemanticSignifierForResource(result);
-			object[] args_local = new object[1];
-			args_local[0] = retVal;
-			return args_local;
+			return new object[] {
+					retVal};
 		}
 		
 		private void OnListSemanticSignifierForResourceCompleted(object state) {
@@ -305,9 +303,8 @@ namespace RLUS.Proxy {
 		
 		private object[] OnEndRetreiveSemanticSignifier(IAsyncResult result) {
 			RegistryEntryDefinition retVal = this.EndRetreiveSemanticSignifier(result);
-			object[] args_local = new object[1];
-			args_local[0] = retVal;
-			return args_local;
+			return new object[] {
+					retVal};
 		}
 		
 		private void OnRetreiveSemanticSignifierCompleted(object state) {
