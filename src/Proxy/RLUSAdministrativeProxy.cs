@@ -129,7 +129,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Close();
+						((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Close();
 					}
 					if (_instance != this)
 					{
@@ -149,7 +149,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Abort();
+						((ClientBase<RLUS.ServiceContracts.IRLUSAdministrative>)_instance).Abort();
 					}
 					if (_instance != this)
 					{

@@ -128,7 +128,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSSemantic>)_instance).Close();
+						((ClientBase<RLUS.ServiceContracts.IRLUSSemantic>)_instance).Close();
 					}
 					if (_instance != this)
 					{
@@ -148,7 +148,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSSemantic>)_instance).Abort();
+						((ClientBase<RLUS.ServiceContracts.IRLUSSemantic>)_instance).Abort();
 					}
 					if (_instance != this)
 					{

@@ -129,7 +129,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSSubscribe>)_instance).Close();
+						((ClientBase<RLUS.ServiceContracts.IRLUSSubscribe>)_instance).Close();
 					}
 					if (_instance != this)
 					{
@@ -149,7 +149,7 @@ namespace RLUS.Proxy
 				
 					if (_instance != null)
 					{
- ((ClientBase<RLUS.ServiceContracts.IRLUSSubscribe>)_instance).Abort();
+						((ClientBase<RLUS.ServiceContracts.IRLUSSubscribe>)_instance).Abort();
 					}
 					if (_instance != this)
 					{
