@@ -23,7 +23,7 @@ namespace RLUS.Proxy {
 						return newProxy;
 					}
 					else {
-						return (proxies[typeof(T)] as T);
+						return oldProxy;
 					}
 				}
 				else {
